@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using OdxLibrary;
 using System.Collections.Generic;
 
 namespace NormeRen
@@ -8,7 +7,7 @@ namespace NormeRen
     /// <summary>
     /// dDiagLayer is the default value of an unset FDocType.
     /// </summary>
-    public enum EDocTypes {dDiagLayer, dMemory, Security, dFlash, dEcuSharedData };
+    public enum EDocTypes {dDiagLayer, dMemory, Security, dFlash, dEcuSharedData, Undef };
 
     public class TDocRefDef //for diag layers and memory sections
     {        

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Security.Cryptography;
 using System.Linq.Expressions;
-using LiquidTechnologies.Runtime.Net;
 
 namespace NormeRen
 {

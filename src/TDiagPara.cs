@@ -38,10 +38,10 @@ namespace NormeRen
                     // negative values use the two-digit format.
                     if (FCodedValue > 255)
                     {
-                        vStr += FCodedValue.ToString(("X").PadLeft(8, '0'));
+                        vStr += FCodedValue.ToString("X8");
                         break;
                     }
-                    vStr += FCodedValue.ToString(("X").PadLeft(2, '0'));
+                    vStr += FCodedValue.ToString("X2");
                     break;
             }
 

@@ -5,7 +5,6 @@ using odxLib;
 using odxLib.Enumerations;
 
 using LiquidTechnologies.Runtime;
-using LiquidTechnologies.Runtime.ClassicPB;
 
 namespace NormeRen
 {

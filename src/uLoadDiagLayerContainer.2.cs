@@ -39,7 +39,7 @@ namespace NormeRen {
             }
 
             ADstDiagDictionarySpc.FInherited = ALongName;
-            LoadDtcDops(ADstDiagDictionarySpc.FDTC_DOPs, ASrcDiagDictionarySpec.DTC_DOPS);
+            LoadDTCDops(ADstDiagDictionarySpc.FDTC_DOPs, ASrcDiagDictionarySpec.DTC_DOPS);
             LoadDataObjectProps(ADstDiagDictionarySpc.FDataObjectProps, ASrcDiagDictionarySpec.DATA_OBJECT_PROPS);
 
             if (ASrcDiagDictionarySpec.STRUCTURES != null) {
@@ -52,7 +52,7 @@ namespace NormeRen {
 
                     wDataStructure.FID = wStructure.ID;
                     wDataStructure.FShortName = wStructure.SHORT_NAME;
-                    wDataStructure.FLongName = wStructure.LONG_NAME == null ? String.Empty : wStructure.LONG_NAME.Value;
+                    wDataStructure.FLongName = wStructure.LONG_NAME == null ? String.Empty : wStructure.LONG_NAME.PrimitiveValue;
 
                     lbyte_size = wStructure.BYTE_SIZE;
                     // A structure without BYTE_SIZE is taken as one byte long, not zero.
@@ -63,7 +63,7 @@ namespace NormeRen {
                     for (wJ = 0; wJ < wStructure.PARAMS.PARAM.Count; wJ++) {
                         wDiagPara = new TDiagPara();
                         wDataStructure.FParams.Add(wDiagPara);
-                        LoadParam(wDiagPara, wStructure.PARAMS.PARAM[wJ]);
+                        LoadParams(wDiagPara, wStructure.PARAMS.PARAM[wJ]);
                     }
                 }
             }
@@ -79,7 +79,7 @@ namespace NormeRen {
 
                     wEndOfPDUField.FID = wENDOfPDUField.ID;
                     wEndOfPDUField.FShortName = wENDOfPDUField.SHORT_NAME;
-                    wEndOfPDUField.FLongName = wENDOfPDUField.LONG_NAME == null ? String.Empty : wENDOfPDUField.LONG_NAME.Value;
+                    wEndOfPDUField.FLongName = wENDOfPDUField.LONG_NAME == null ? String.Empty : wENDOfPDUField.LONG_NAME.PrimitiveValue;
 
                     LoadDocRef(wEndOfPDUField.FBasicStructRef, wENDOfPDUField.FIELD_Choice.BASIC_STRUCTURE_REF);
                     // The short-name reference is always cleared; only the BASIC_STRUCTURE_REF
@@ -105,7 +105,7 @@ namespace NormeRen {
 
                     wMux.FID = wMUX.ID;
                     wMux.FShortName = wMUX.SHORT_NAME;
-                    wMux.FLongName = wMUX.LONG_NAME == null ? String.Empty : wMUX.LONG_NAME.Value;
+                    wMux.FLongName = wMUX.LONG_NAME == null ? String.Empty : wMUX.LONG_NAME.PrimitiveValue;
 
                     // BYTE_POSITION is copied as is, while a missing BIT_POSITION defaults to 0,
                     // meaning the key starts at the first bit of that byte.
@@ -118,7 +118,7 @@ namespace NormeRen {
                     // TMux constructor gave it.
                     if (wMUX.DEFAULT_CASE != null) {
                         wMux.FDefaultCase.FShortName = wMUX.DEFAULT_CASE.SHORT_NAME;
-                        wMux.FDefaultCase.FLongName = wMUX.DEFAULT_CASE.LONG_NAME == null ? String.Empty : wMUX.DEFAULT_CASE.LONG_NAME.Value;
+                        wMux.FDefaultCase.FLongName = wMUX.DEFAULT_CASE.LONG_NAME == null ? String.Empty : wMUX.DEFAULT_CASE.LONG_NAME.PrimitiveValue;
                         LoadDocRef(wMux.FDefaultCase.FStrctureRef, wMUX.DEFAULT_CASE.STRUCTURE_REF);
                         wMux.FDefaultCase.FDopSNRef = String.Empty;
                     }
@@ -131,13 +131,13 @@ namespace NormeRen {
                         wMux.FCases.Add(wCase);
 
                         wCase.FShortName = wMUX.CASES.case_[wJ].SHORT_NAME;
-                        wCase.FLongName = wMUX.CASES.case_[wJ].LONG_NAME == null ? String.Empty : wMUX.CASES.case_[wJ].LONG_NAME.Value;
+                        wCase.FLongName = wMUX.CASES.case_[wJ].LONG_NAME == null ? String.Empty : wMUX.CASES.case_[wJ].LONG_NAME.PrimitiveValue;
                         LoadDocRef(wCase.FStrctureRef, wMUX.CASES.case_[wJ].STRUCTURE_REF);
                         wCase.FDopSNRef = String.Empty;
                         // LOWER_LIMIT and UPPER_LIMIT are dereferenced directly, so both limits
                         // are required on every case; their values are copied unconverted.
-                        wCase.FLowerLimit = wMUX.CASES.case_[wJ].LOWER_LIMIT.Value;
-                        wCase.FUpperLimit = wMUX.CASES.case_[wJ].UPPER_LIMIT.Value;
+                        wCase.FLowerLimit = wMUX.CASES.case_[wJ].LOWER_LIMIT.V;
+                        wCase.FUpperLimit = wMUX.CASES.case_[wJ].UPPER_LIMIT.V;
                     }
                 }
             }
@@ -151,7 +151,7 @@ namespace NormeRen {
 
                     wDstDynamicLengthField.FID = wDynamicLengthField.ID;
                     wDstDynamicLengthField.FShortName = wDynamicLengthField.SHORT_NAME;
-                    wDstDynamicLengthField.FLongName = wDynamicLengthField.LONG_NAME == null ? String.Empty : wDynamicLengthField.LONG_NAME.Value;
+                    wDstDynamicLengthField.FLongName = wDynamicLengthField.LONG_NAME == null ? String.Empty : wDynamicLengthField.LONG_NAME.PrimitiveValue;
 
                     LoadDocRef(wDstDynamicLengthField.FBasicStructRef, wDynamicLengthField.FIELD_Choice.BASIC_STRUCTURE_REF);
                     wDstDynamicLengthField.FDopSNRef = String.Empty;
@@ -171,7 +171,7 @@ namespace NormeRen {
 
                     wTable.FID = wTable1.ID;
                     wTable.FShortName = wTable1.SHORT_NAME;
-                    wTable.FLongName = wTable1.LONG_NAME == null ? String.Empty : wTable1.LONG_NAME.Value;
+                    wTable.FLongName = wTable1.LONG_NAME == null ? String.Empty : wTable1.LONG_NAME.PrimitiveValue;
                     LoadDocRef(wTable.FKeyDOPRef, wTable1.KEY_DOP_REF);
 
                     // Each choice entry may carry an inline row, a row reference, or both; both
@@ -185,7 +185,7 @@ namespace NormeRen {
 
                             wTableRow.FID = wTableChoice.TABLE_ROW.ID;
                             wTableRow.FShortName = wTableChoice.TABLE_ROW.SHORT_NAME;
-                            wTableRow.FLongName = wTableChoice.TABLE_ROW.LONG_NAME == null ? String.Empty : wTableChoice.TABLE_ROW.LONG_NAME.Value;
+                            wTableRow.FLongName = wTableChoice.TABLE_ROW.LONG_NAME == null ? String.Empty : wTableChoice.TABLE_ROW.LONG_NAME.PrimitiveValue;
                             wTableRow.FKey = wTableChoice.TABLE_ROW.KEY;
                             LoadDocRef(wTableRow.FStructureRef, wTableChoice.TABLE_ROW.STRUCTURE_REF);
                             // The ID_REF is set again after LoadDocRef, so the row keeps the
@@ -212,7 +212,7 @@ namespace NormeRen {
 
                     wEnvDataDesc.FID = wENVDataDesc.ID;
                     wEnvDataDesc.FShortName = wENVDataDesc.SHORT_NAME;
-                    wEnvDataDesc.FLongName = wENVDataDesc.LONG_NAME == null ? String.Empty : wENVDataDesc.LONG_NAME.Value;
+                    wEnvDataDesc.FLongName = wENVDataDesc.LONG_NAME == null ? String.Empty : wENVDataDesc.LONG_NAME.PrimitiveValue;
                     // PARAM_SNREF is required; a description without it fails here.
                     wEnvDataDesc.FParamSNRef = wENVDataDesc.PARAM_SNREF.SHORT_NAME;
 

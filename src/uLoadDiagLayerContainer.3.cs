@@ -26,7 +26,7 @@ namespace NormeRen
       tedt.FShortName = edt.SHORT_NAME;
       // A missing LONG-NAME becomes an empty string, while ID and SHORT-NAME are copied as they
       // are, null included.
-      tedt.FLongName = edt.LONG_NAME != null ? edt.LONG_NAME.V : string.Empty;
+      tedt.FLongName = edt.LONG_NAME != null ? edt.LONG_NAME.PrimitiveValue : string.Empty;
       // Params are appended to FParams in document order, after any entries already present; each
       // new TDiagPara is added before LoadDiagPara fills it.
       for (int zz = 0; zz < edt.PARAMS.PARAM.Count (); zz++)
@@ -35,7 +35,7 @@ namespace NormeRen
           // Add the object to the List
           tedt.FParams.Add (TmpTDiagPara);
           // Call in-line function
-          LoadDiagPara (TmpTDiagPara, edt.PARAMS.PARAM [zz]);
+          LoadParams (TmpTDiagPara, edt.PARAMS.PARAM [zz]);
         }
     }
 
@@ -49,39 +49,33 @@ namespace NormeRen
 
           // The first base variant whose ID is already in the list ends the whole load, so every
           // variant after it in the file is skipped as well, not only the duplicate.
-          if (ADstBaseVariantsObj.FBaseVariantList.FindByFID (bv.ID) != null)
+          if (ADstBaseVariantsObj.checkExisting (bv.ID))
             {
               // Test for double occurencies of BaseVariant ID
               return;
             }
 
-          // The ODX child collections are handed over as given and the last argument is passed as
-          // null.
+          // The package is built from the base variant's parts by gen_new_TDiagServicePackage,
+          // as for functional groups and ECU variants; a base variant has no COMPARAM-SPEC link.
           ADstBaseVariantsObj.FBaseVariantList.Add (
-              // Create a new Service-Package
-              new TDiagServicePackage (
-                                       // Set the corresponding properties
+              gen_new_TDiagServicePackage (
                                        bv.ID,                                         // FID
                                        bv.SHORT_NAME,                                 // "FShortName",
-                                       bv.LONG_NAME != null ? bv.LONG_NAME.V : "",  // "FLongName",
-                                       bv.DIAG_VARIABLES,                             // "FOdxObject.DIAG-VARIABLES",
+                                       bv.DESC,                                       // "FDesc",
+                                       bv.LONG_NAME != null ? bv.LONG_NAME.PrimitiveValue : "",  // "FLongName",
+                                       bv.ADMIN_DATA,                                 // "FOdxObject.ADMIN-DATA",
+                                       bv.COMPANY_DATAS,                              // "FOdxObject.COMPANY-DATAS",
+                                       bv.FUNCT_CLASSS,  // "FOdxObject.FUNCT-CLASSS",
+                                       bv.PARENT_REFS,  // "FOdxObject.PARENT-REFS"),
+                                       bv.DIAG_DATA_DICTIONARY_SPEC,                  // "FOdxObject.DIAG-DATA-DICTIONARY-SPEC",
                                        bv.DIAG_COMMS,                                 // "FOdxObject.DIAG-COMMS",
                                        bv.REQUESTS,                                   // "FOdxObject.REQUESTS",
                                        bv.POS_RESPONSES,                              // "FOdxObject.POS-RESPONSES",
                                        bv.NEG_RESPONSES,                              // "FOdxObject.NEG-RESPONSES",
                                        bv.GLOBAL_NEG_RESPONSES,                       // "FOdxObject.GLOBAL-NEG-RESPONSES",
-                                       bv.DIAG_SERVICES,                              // "FOdxObject.DIAG-SERVICES",
-  // "FOdxObject.SINGLE-ECU-JOBS",
-                                       bv.SINGLE_ECU_JOBS,
-                                       bv.FUNCT_CLASSS,  // "FOdxObject.FUNCT-CLASSS",
-                                       bv.STATE_CHARTS,  // "FOdxObject.STATE-CHARTS"),
-                                       bv.STATES,  // "FOdxObject.STATES"),
-                                       bv.STATE_TRANSITIONS,  // "FOdxObject.STATE-TRANSITIONS"),
-                                       bv.ECU_GROUPS,  // "FOdxObject.ECU-GROUPS"),
-                                       bv.PARENT_REFS,  // "FOdxObject.PARENT-REFS"),
-                                       bv.ADDITIONAL_AUDIENCES,  // "FOdxObject.ADDITIONAL-AUDIENCES"),
-                                       bv.SDGS,
-                                       null)
+                                       bv.COMPARAM_REFS,                              // "FOdxObject.COMPARAM-REFS",
+                                       null,
+                                       bv.IMPORT_REFS)                                // "FOdxObject.IMPORT-REFS"
               );
         }
     }
@@ -108,7 +102,7 @@ namespace NormeRen
         {
           ADocRef.FDocType = EDocTypes.Undef;
         }
-      ADocRef.FIdRef = ASrcRef.IDREF;
+      ADocRef.FIdRef = ASrcRef.ID_REF;
     }
   }
 }

@@ -82,22 +82,20 @@ namespace NormeRen
 						ATpdObj.FBitPosition = 0u;
 					}
 
-					if (GetValueDopRef(value) != null)
+					if (GetValueChoice(value) != null)
 					{
-						// FDOPRef is appended to, not replaced, so loading the same parameter
-						// twice into one object lists the reference twice.
-						ATpdObj.FDOPRef.Add(GetValueDopRefId(GetValueDopRef(value)));
+						// FDOPRef takes the DOP-REF; without one it stays as it was.
+						LoadDocRef(ATpdObj.FDOPRef, (ODXLINK)GetValueChoiceDopRef(GetValueChoice(value)));
 					}
-					// This lookup runs even when the data-object reference is null, so
-					// GetValueDopSnRef receives null in that case and its result decides the
-					// short-name reference.
-					if (GetValueDopSnRef(GetValueDopRef(value)) == null)
+					// This lookup runs even when the choice is null, so GetValueChoiceDopSnref
+					// receives null in that case and its result decides the short-name reference.
+					if (GetValueChoiceDopSnref(GetValueChoice(value)) == null)
 					{
 						ATpdObj.FDopSNRef = "";
 					}
 					else
 					{
-						ATpdObj.FDopSNRef = (string)GetSnRefText(GetValueDopSnRef(GetValueDopRef(value)));
+						ATpdObj.FDopSNRef = (string)GetSnrefShortName(GetValueChoiceDopSnref(GetValueChoice(value)));
 					}
 					break;
 				}
@@ -116,9 +114,8 @@ namespace NormeRen
 						ATpdObj.FLongName = (string)GetLongNameText(GetLengthKeyLongName(length_key));
 					}
 					ATpdObj.FSemantic = (string)GetLengthKeySemantic(length_key);
-					// The link id is read before the null test at line 126, so GetLengthKeyLinkId
-					// must accept a null link.
-					ATpdObj.FID = (string)GetLengthKeyLinkId(GetLengthKeyLink(length_key));
+					// The key's ID is read before the null test below, so the key data must exist.
+					ATpdObj.FID = (string)GetLengthKeyTypeId(GetLengthKeyData(length_key));
 
 					position = length_key.BYTE_POSITION;
 					if (position.HasValue)
@@ -142,19 +139,19 @@ namespace NormeRen
 						ATpdObj.FBitPosition = 0u;
 					}
 
-					if (GetLengthKeyLink(length_key) != null)
+					if (GetLengthKeyData(length_key) != null)
 					{
-						ATpdObj.FDOPRef.Add(GetLengthKeyLinkIdRef(GetLengthKeyLink(length_key)));
+						LoadDocRef(ATpdObj.FDOPRef, (ODXLINK)GetLengthKeyTypeDopRef(GetLengthKeyData(length_key)));
 					}
 					// As for VALUE, the short-name reference is read without first checking that
 					// the link exists.
-					if (GetLengthKeyLinkSnRef(GetLengthKeyLink(length_key)) == null)
+					if (GetLengthKeyTypeDopSnref(GetLengthKeyData(length_key)) == null)
 					{
 						ATpdObj.FDopSNRef = "";
 					}
 					else
 					{
-						ATpdObj.FDopSNRef = (string)GetSnRefText(GetLengthKeyLinkSnRef(GetLengthKeyLink(length_key)));
+						ATpdObj.FDopSNRef = (string)GetSnrefShortName(GetLengthKeyTypeDopSnref(GetLengthKeyData(length_key)));
 					}
 					break;
 				}
@@ -198,8 +195,8 @@ namespace NormeRen
 
 					// RESERVED carries no data-object reference; its coded type is loaded into the
 					// object's existing FCodedType instead, and FDopSNRef is left unchanged.
-					LoadCodedType(ATpdObj.FCodedType, GetReservedCodedType(reserved));
-					LoadReservedBitLength(reserved);
+					LoadDiagCodedType(ATpdObj.FCodedType, (IDIAG_CODED_TYPE)GetReservedDiagCodedType(reserved));
+					GetReservedBitLength(reserved);
 					break;
 				}
 
@@ -240,12 +237,12 @@ namespace NormeRen
 						ATpdObj.FBitPosition = 0u;
 					}
 
-					if (GetTableKeyLink(table_key) != null)
+					if (GetTableKeyData(table_key) != null)
 					{
-						// For TABLE_KEY, FID and the reference are taken only when a link exists;
-						// otherwise FID stays empty from line 29.
-						ATpdObj.FID = (string)GetTableKeyLinkId(GetTableKeyLink(table_key));
-						ATpdObj.FDOPRef.Add(GetTableKeyLinkIdRef(GetTableKeyLink(table_key)));
+						// For TABLE_KEY, FID and the reference are taken only when the key data
+						// exists; otherwise FID stays empty as set above.
+						ATpdObj.FID = (string)GetTableKeyTypeId(GetTableKeyData(table_key));
+						LoadDocRef(ATpdObj.FDOPRef, (ODXLINK)GetTableKeyTypeTableRef(GetTableKeyData(table_key)));
 					}
 					// Table keys and table structs never take a short-name reference, so it is
 					// cleared explicitly.
@@ -290,9 +287,9 @@ namespace NormeRen
 						ATpdObj.FBitPosition = 0u;
 					}
 
-					if (GetTableStructKeyRef(table_struct) != null)
+					if (GetTableStructTableKeyRef(table_struct) != null)
 					{
-						ATpdObj.FDOPRef.Add(GetTableStructKeyRef(table_struct));
+						LoadDocRef(ATpdObj.FDOPRef, (ODXLINK)GetTableStructTableKeyRef(table_struct));
 					}
 					ATpdObj.FDopSNRef = "";
 					break;
@@ -304,16 +301,16 @@ namespace NormeRen
 					// The schema name MATCHING_REQUEST_PARAM maps to the enum member
 					// MACHINE_REQUEST_PARAM.
 					ATpdObj.FXSIType = TPARATYPE.MACHINE_REQUEST_PARAM;
-					ATpdObj.FShortName = (string)GetMatchingParamShortName(request_param);
-					if (GetMatchingParamLongName(request_param) == null)
+					ATpdObj.FShortName = (string)GetMatchingRequestParamShortName(request_param);
+					if (GetMatchingRequestParamLongName(request_param) == null)
 					{
 						ATpdObj.FLongName = "";
 					}
 					else
 					{
-						ATpdObj.FLongName = (string)GetLongNameText(GetMatchingParamLongName(request_param));
+						ATpdObj.FLongName = (string)GetLongNameText(GetMatchingRequestParamLongName(request_param));
 					}
-					ATpdObj.FSemantic = (string)GetMatchingParamSemantic(request_param);
+					ATpdObj.FSemantic = (string)GetMatchingRequestParamSemantic(request_param);
 
 					position = request_param.BYTE_POSITION;
 					if (position.HasValue)
@@ -330,8 +327,8 @@ namespace NormeRen
 					// Only matching request parameters set byte length and request byte position,
 					// and they do it before the bit position; no data-object reference or
 					// short-name reference is touched here.
-					ATpdObj.FByteLength = GetMatchingParamByteLength(request_param);
-					ATpdObj.FReqBytePos = GetMatchingParamRequestBytePos(request_param);
+					ATpdObj.FByteLength = GetMatchingRequestParamByteLength(request_param);
+					ATpdObj.FReqBytePos = GetMatchingRequestParamRequestBytePos(request_param);
 
 					position = request_param.BIT_POSITION;
 					if (position.HasValue)
@@ -393,19 +390,19 @@ namespace NormeRen
 						ATpdObj.FPhysConstraintValue = (string)GetPhysConstValue(longname);
 					}
 
-					if (GetPhysConstDopLink(longname) != null)
+					if (GetPhysConstChoice(longname) != null)
 					{
-						ATpdObj.FDOPRef.Add(GetPhysConstDopLinkIdRef(GetPhysConstDopLink(longname)));
+						LoadDocRef(ATpdObj.FDOPRef, (ODXLINK)GetPhysConstChoiceDopRef(GetPhysConstChoice(longname)));
 					}
 					// As for VALUE, the short-name reference lookup is reached even when the link
 					// is null.
-					if (GetPhysConstDopLinkSnRef(GetPhysConstDopLink(longname)) == null)
+					if (GetPhysConstChoiceDopSnref(GetPhysConstChoice(longname)) == null)
 					{
 						ATpdObj.FDopSNRef = "";
 					}
 					else
 					{
-						ATpdObj.FDopSNRef = (string)GetSnRefText(GetPhysConstDopLinkSnRef(GetPhysConstDopLink(longname)));
+						ATpdObj.FDopSNRef = (string)GetSnrefShortName(GetPhysConstChoiceDopSnref(GetPhysConstChoice(longname)));
 					}
 					break;
 				}
@@ -426,7 +423,7 @@ namespace NormeRen
 					ATpdObj.FSemantic = (string)GetCodedConstSemantic(codedConst);
 					// The coded value is converted before positions are read; if conversion
 					// throws, the name fields are already set but the positions are not.
-					ATpdObj.FCodedValue = ConvertCodedValue(GetCodedConstCodedValue(codedConst));
+					ATpdObj.FCodedValue = ToInt32(GetCodedConstCodedValue(codedConst));
 
 					position = codedConst.BYTE_POSITION;
 					if (position.HasValue)
@@ -452,7 +449,7 @@ namespace NormeRen
 
 					// CODED_CONST fills the existing FCodedType like RESERVED and adds no
 					// data-object reference.
-					LoadCodedType(ATpdObj.FCodedType, GetCodedConstDiagCodedType(codedConst));
+					LoadDiagCodedType(ATpdObj.FCodedType, (IDIAG_CODED_TYPE)GetCodedConstDiagCodedType(codedConst));
 					break;
 				}
 

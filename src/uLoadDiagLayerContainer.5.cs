@@ -52,10 +52,10 @@ namespace NormeRen
           PhyIntTmp.FFactor = 1;
           // Without a COMPU_SCALE the method still gets one scale, with factor 1, offset 0 and
           // denominator 1, so later code can always read entry 0.
-          if (((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE != null)
+          if (ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE != null)
           {
             // Only the first scale is read for LINEAR; any further scales are ignored.
-            lCoeffs = ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE[0].COMPU_RATIONAL_COEFFS;
+            lCoeffs = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE[0].COMPU_SCALE_Choice.COMPU_RATIONAL_COEFFS;
             // The first numerator value is the offset and the second is the factor, so V = {5,
             // 0.1} gives offset 5 and factor 0.1.
             PhyIntTmp.FOffset = ((odxLib.COMPU_NUMERATOR)lCoeffs.COMPU_NUMERATOR).V[0].ToString().ToDouble();
@@ -76,10 +76,10 @@ namespace NormeRen
 
         case TCompType.TEXT_TABLE:
           i = 0;
-          while (i < ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE.Count)
+          while (i < ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE.Count)
           {
             PhyIntAsciiTmp = new TCompuScale();
-            lCScale = ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE[i];
+            lCScale = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE[i];
             if ((ABaseDataType == EBaseDataType.A_BYTEFILED) ||
                 (ABaseDataType == EBaseDataType.A_ASCIISTRING) ||
                 (ABaseDataType == EBaseDataType.A_UNICODE2STRING) ||
@@ -117,8 +117,8 @@ namespace NormeRen
               }
             }
 
-            // Every scale must carry a COMPU_CONST with a value; a scale without one throws here.
-            PhyIntAsciiTmp.FCompuConst = lCScale.COMPU_CONST.CHOICE_VALUE.V;
+            // Every scale must carry a COMPU_CONST with a VT; a scale without one throws here.
+            PhyIntAsciiTmp.FCompuConst = lCScale.COMPU_SCALE_Choice.COMPU_CONST.VT.PrimitiveValue;
 
             ADstCompMethod.FCompuInternlToPhys.Add(PhyIntAsciiTmp);
             i++;
@@ -128,10 +128,10 @@ namespace NormeRen
 
         case TCompType.SCALE_LINEAR:
           i = 0;
-          while (i < ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE.Count)
+          while (i < ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE.Count)
           {
             PhyIntTmp = new TCompuScale();
-            lCScale = ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE[i];
+            lCScale = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE[i];
             if ((ABaseDataType == EBaseDataType.A_BYTEFILED) ||
                 (ABaseDataType == EBaseDataType.A_ASCIISTRING) ||
                 (ABaseDataType == EBaseDataType.A_UNICODE2STRING) ||
@@ -150,7 +150,7 @@ namespace NormeRen
                 PhyIntTmp.FUpperLimit = lCScale.UPPER_LIMIT.V.ToString().ToDouble();
             }
 
-            lCoeffs = ((odxLib.COMPU_SCALES)ASrcCompMethod.COMPU_INTERNAL_TO_PHYS["COMPU_INTERNAL_TO_PHYS"]).COMPU_SCALE[i].COMPU_RATIONAL_COEFFS;
+            lCoeffs = ASrcCompMethod.COMPU_INTERNAL_TO_PHYS.COMPU_INTERNAL_TO_PHYS_Choice.COMPU_SCALES.COMPU_SCALE[i].COMPU_SCALE_Choice.COMPU_RATIONAL_COEFFS;
             // Both numerator values are read by index, so a scale with only one V throws here,
             // whereas LINEAR falls back to a factor of 1.
             PhyIntTmp.FFactor = ((odxLib.COMPU_NUMERATOR)lCoeffs.COMPU_NUMERATOR).V[1].ToString().ToDouble();
@@ -264,8 +264,8 @@ namespace NormeRen
           ADiagCodedTypeObject.FIsMotorola = true;
 
         // Without a length key the target's FLengthKeyRef is left as it was.
-        if (lParamLengthInfoType.LENGTH_KEY != null)
-          ADiagCodedTypeObject.FLengthKeyRef.LoadFromDataObject(lParamLengthInfoType.LENGTH_KEY);
+        if (lParamLengthInfoType.LENGTH_KEY_REF != null)
+          LoadDocRef(ADiagCodedTypeObject.FLengthKeyRef, lParamLengthInfoType.LENGTH_KEY_REF);
       }
       else 
       if (lXSIType == uCONSTANTS.LLeadingLengthInfoType)

@@ -7,11 +7,8 @@ using System.Xml.Serialization;
 using LiquidTechnologies.Runtime;
 
 using LiquidTechnologies;
-using LiquidTechnologies.Exceptions;
 using odxLib;
 using odxLib.Enumerations;
-using odxLib.LT;
-using odxLib.Validators;
 
 using Newtonsoft.Json;
 
@@ -32,7 +29,7 @@ public static void LoadECUSharedDatas(TECUSharedDatas ADstECUSharedDatasObj, ECU
                 // Entries whose ID is already in the destination are skipped, so loading several
                 // containers that share ECU data keeps one copy per ID and the first one loaded
                 // wins.
-                if (ADstECUSharedDatasObj.checkExisting(ESD.ID))
+                if (ADstECUSharedDatasObj.CheckExisting(ESD.ID))
                 {
                     continue; 
                 }
@@ -60,7 +57,7 @@ public static void LoadECUSharedDatas(TECUSharedDatas ADstECUSharedDatasObj, ECU
                 }
 
 
-                TECUSD.FDiagDataDictionarySpec.LoadFrom(ESD.DIAG_DATA_DICTIONARY_SPEC);
+                LoadDiagDataDictionarySpec(TECUSD.FLongName, TECUSD.FDiagDataDictionarySpec, ESD.DIAG_DATA_DICTIONARY_SPEC);
 
                 ADstECUSharedDatasObj.FECUSharedDataList.Add(TECUSD);
             }
@@ -93,11 +90,11 @@ public static void LoadDTCDops(TDTC_DOPS ADstDTCDOPsObj, DTC_DOPS ADTCDops)
                     TDTCD.FLongName    = ""; 
                 }
 
-                TDTCD.FDiagCodedType.LoadFrom(DTCD.DIAG_CODED_TYPE);
+                LoadDiagCodedType(TDTCD.FDiagCodedType, DTCD.DIAG_CODED_TYPE);
 
                 // The compu method is loaded after the coded type because it takes the coded
                 // type's base data type, so these two calls must keep this order.
-                TDTCD.FCompMethod.LoadFrom(DTCD.COMPU_METHOD, TDTCD.FDiagCodedType.FBaseDataType);
+                LoadCompuMethod(TDTCD.FCompMethod, DTCD.COMPU_METHOD, TDTCD.FDiagCodedType.FBaseDataType);
 
                 // PHYSICAL_TYPE and DTCS are read without a null check, so every DTC_DOP must
                 // carry both.
@@ -199,26 +196,27 @@ public static void LoadProtocol(TProtocols ADstProtocolObj, PROTOCOLS AProtocols
                 // the first one loaded is kept.
                 if (ADstProtocolObj.checkExisting(Proto.ID))
                     continue;
-                // The protocol's sections are handed to the TDiagServicePackage constructor as
-                // they are, and a missing LONG_NAME becomes an empty string.
+                // The package is built from the protocol's parts by gen_new_TDiagServicePackage, as
+                // for the other layers, and a missing LONG_NAME becomes an empty string.
                 ADstProtocolObj.FProtocolList.Add(
-                    new TDiagServicePackage(
+                    gen_new_TDiagServicePackage(
                         Proto.ID,
                         Proto.SHORT_NAME,
+                        Proto.DESC,
                         Proto.LONG_NAME?.PrimitiveValue ?? "",
                         Proto.ADMIN_DATA,
                         Proto.COMPANY_DATAS,
-                        Proto.DATA_DICTIONARY_SPEC,
-                        Proto.COM_PARAM_REFS,
-                        Proto.COMPARAM_SPEC,
+                        Proto.FUNCT_CLASSS,
+                        Proto.PARENT_REFS,
+                        Proto.DIAG_DATA_DICTIONARY_SPEC,
                         Proto.DIAG_COMMS,
                         Proto.REQUESTS,
                         Proto.POS_RESPONSES,
                         Proto.NEG_RESPONSES,
                         Proto.GLOBAL_NEG_RESPONSES,
-                        Proto.DIAG_LAYER_REFS,
-                        Proto.STATE_CHARTS,
-                        Proto.ADDITIONAL_AUDIENCES
+                        Proto.COMPARAM_REFS,
+                        Proto.COMPARAM_SPEC_REF,
+                        Proto.IMPORT_REFS
                         ));
             }
         }
@@ -362,7 +360,7 @@ public static void LoadAdminData(TAdminDatas ADstAdminObj, ADMIN_DATA AAdminData
                         // keeps its default value.
                         if (TAdminDOC_REVISION.TEAM_MEMBER_REF != null)
                         {
-                            DocRevisionObj.FTeamMemberRef = (string)TAdminDOC_REVISION.TEAM_MEMBER_REF.ID;
+                            DocRevisionObj.FTeamMemberRef = (string)TAdminDOC_REVISION.TEAM_MEMBER_REF.ID_REF;
                         }
 
                         if (TAdminDOC_REVISION.MODIFICATIONS != null)

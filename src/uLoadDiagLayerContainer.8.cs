@@ -202,8 +202,7 @@ namespace NormeRen
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetDtcText(object o)
     {
-      // This reads the text_ member directly.
-      return ((DTC)o).text_;
+      return ((DTC)o).TEXT;
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
@@ -225,8 +224,8 @@ namespace NormeRen
     internal static bool ProtocolsContains(object o, object s)
     {
       // As with the shared data check, the key is cast to string first. A non-string key throws
-      // before CheckExisting runs.
-      return ((TProtocols)o).CheckExisting((string)s);
+      // before checkExisting runs.
+      return ((TProtocols)o).checkExisting((string)s);
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -159,11 +159,11 @@ namespace NormeRen
             LoadGlobalNegResponses(lDiagServicePackage.FLongName, lDiagServicePackage.FGlobalNegResponses, (GLOBAL_NEG_RESPONSES)p_13);
             LoadComParamRefs(lDiagServicePackage.FCOMParamRefs, (COMPARAM_REFS)p_14);
 
-            // The spec link is optional. LoadOwnIDRef runs only when a link is supplied, and both
-            // callers shown pass null.
+            // The spec link is optional. LoadDocRef runs only when a link is supplied, which only
+            // protocols do.
             if (p_15 != null)
             {
-                LoadOwnIDRef(lDiagServicePackage.FCOMParamSpecRef, (ODXLINK)p_15);
+                LoadDocRef(lDiagServicePackage.FCOMParamSpecRef, (ODXLINK)p_15);
             }
 
             LoadImportRefs(lDiagServicePackage.FImportRefs, (IMPORT_REFS)p_16);
@@ -534,6 +534,76 @@ namespace NormeRen
                         }
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Appends each DATA-OBJECT-PROP whose ID is not in the destination yet, so the first
+        /// definition of an ID loaded wins. A null source adds nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void LoadDataObjectProps(TDataObjectProps ADstDataObjectProps, DATA_OBJECT_PROPS ASrcDataObjectProps)
+        {
+            if (ASrcDataObjectProps == null)
+            {
+                return;
+            }
+
+            foreach (DATA_OBJECT_PROP lSrcDop in ASrcDataObjectProps.DATA_OBJECT_PROP)
+            {
+                if (CheckExisting(ADstDataObjectProps, lSrcDop.ID))
+                {
+                    continue;
+                }
+
+                TDataObjectProp lDop = new TDataObjectProp();
+                lDop.FID = lSrcDop.ID;
+                lDop.FShortName = lSrcDop.SHORT_NAME;
+                lDop.FLongName = lSrcDop.LONG_NAME != null ? lSrcDop.LONG_NAME.PrimitiveValue : "";
+                lDop.FDesc = lSrcDop.DESC != null ? lSrcDop.DESC.P[0].PrimitiveValue : "";
+
+                // The coded type is loaded first, because the compu method reads its base data
+                // type.
+                LoadDiagCodedType(lDop.FDiagCodedType, lSrcDop.DIAG_CODED_TYPE);
+                if (lSrcDop.COMPU_METHOD != null)
+                {
+                    LoadCompuMethod(lDop.FCompMethod, lSrcDop.COMPU_METHOD, lDop.FDiagCodedType.FBaseDataType);
+                }
+                LoadConstraint(lDop.FInternalConstr, lSrcDop.INTERNAL_CONSTR);
+                if (lSrcDop.PHYSICAL_TYPE != null)
+                {
+                    lDop.FPhysicalType.FBaseDataType = lSrcDop.PHYSICAL_TYPE.BASE_DATA_TYPE.ToString();
+                    lDop.FPhysicalType.FDisplayRadix = lSrcDop.PHYSICAL_TYPE.DISPLAY_RADIX != null ? lSrcDop.PHYSICAL_TYPE.DISPLAY_RADIX.Value.ToString() : "";
+                }
+
+                ADstDataObjectProps.FDataObjectPropList.Add(lDop);
+            }
+        }
+
+        /// <summary>
+        /// Appends each UNIT whose ID is not in the destination yet. A null source adds nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void LoadUnitSpec(TUnitSpecs ADstUnitSpecs, UNIT_SPEC ASrcUnitSpec)
+        {
+            if (ASrcUnitSpec == null || ASrcUnitSpec.UNITS == null)
+            {
+                return;
+            }
+
+            foreach (UNIT lSrcUnit in ASrcUnitSpec.UNITS.UNIT)
+            {
+                if (ADstUnitSpecs.FUnitSpecList.Exists((TUnitSpec u) => (u.FID == lSrcUnit.ID)))
+                {
+                    continue;
+                }
+
+                TUnitSpec lUnit = new TUnitSpec();
+                lUnit.FID = lSrcUnit.ID;
+                lUnit.FShortName = lSrcUnit.SHORT_NAME;
+                lUnit.FLongName = lSrcUnit.LONG_NAME != null ? lSrcUnit.LONG_NAME.PrimitiveValue : "";
+                lUnit.FDisplayName = lSrcUnit.DISPLAY_NAME;
+                ADstUnitSpecs.FUnitSpecList.Add(lUnit);
             }
         }
 

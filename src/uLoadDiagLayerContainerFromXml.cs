@@ -81,6 +81,11 @@ namespace NormeRen
             return ((odxLib.ENV_DATA_DESC)o).PARAM_SNREF;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static object GetLongNameText(object o)
+        {
+            return ((odxLib.LONG_NAME)o).PrimitiveValue;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetSnrefShortName(object o)
         {
             // A short-name reference is read here as its SHORT_NAME only, with no lookup of the
@@ -132,9 +137,7 @@ namespace NormeRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetEnvDataParams(object o)
         {
-            // The member name carries a trailing underscore, params_, unlike the other fields read
-            // here.
-            return ((odxLib.ENV_DATA)o).params_;
+            return ((odxLib.ENV_DATA)o).PARAMS;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBaseVariantId(object o)
