@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NormeRen.Tests
+{
+    /// <summary>These need a display; the README's test command runs them under xvfb-run.</summary>
+    public class WindowTests : IDisposable
+    {
+        private readonly List<string> FMessages = new List<string>();
+        private readonly frmODXParser FForm;
+
+        public WindowTests()
+        {
+            frmODXParser.ShowMessage = FMessages.Add;
+            utilGlobal.StartupFibexFilePath = "";
+            FForm = new frmODXParser();
+        }
+
+        public void Dispose()
+        {
+            FForm.Dispose();
+            utilGlobal.StartupFibexFilePath = "";
+        }
+
+        private static T Find<T>(Control AParent, string AName) where T : Control
+        {
+            return (T)AParent.Controls.Find(AName, true)[0];
+        }
+
+        private static IEnumerable<string> Texts(TreeNodeCollection ANodes, string APrefix = "")
+        {
+            foreach (TreeNode node in ANodes)
+            {
+                yield return APrefix + node.Text;
+                foreach (string text in Texts(node.Nodes, APrefix + node.Text + "/"))
+                    yield return text;
+            }
+        }
+
+        [Fact]
+        public void Opening_a_folder_shows_the_layers_and_the_comparams()
+        {
+            Assert.True(FForm.LoadDatabase(TestData.Folder, false));
+
+            TreeView layers = Find<TreeView>(FForm, "tvDiagLayers");
+            List<string> texts = Texts(layers.Nodes).ToList();
+            Assert.Contains("Diagnostic Layers/Shared Datas/Common data", texts);
+            Assert.Contains("Diagnostic Layers/Protocol/UDS on CAN", texts);
+            Assert.Contains("Diagnostic Layers/FGLs/Powertrain", texts);
+            string ecuVariant = "Diagnostic Layers/Engine base variant/EV_Engine_V2/";
+            Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Read VIN of engine220000F190?<.$=?C;Engine base variant"));
+            Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Actuate fan2F?<.$=?C;Engine variant 2"));
+
+            TreeView spec = Find<TreeView>(FForm, "treeViewJson");
+            spec.SelectedNode = spec.Nodes[0].Nodes[0].Nodes[0];
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(spec, new object[] { EventArgs.Empty });
+            ListView list = Find<ListView>(FForm, "listViewValue");
+            Assert.Equal(new[] { "CP_P2Max", "CP_CanId" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Empty(FMessages);
+        }
+
+        [Fact]
+        public void A_package_shows_the_same_tree_as_the_folder_given_at_start()
+        {
+            string package = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdx");
+            ZipFile.CreateFromDirectory(TestData.Folder, package);
+            utilGlobal.StartupFibexFilePath = TestData.Folder;
+            using (frmODXParser started = new frmODXParser())
+            {
+                started.Show();
+                Assert.True(FForm.LoadDatabase(package, true), string.Join(";", FMessages));
+
+                Assert.Equal(Texts(Find<TreeView>(started, "tvDiagLayers").Nodes), Texts(Find<TreeView>(FForm, "tvDiagLayers").Nodes));
+            }
+        }
+
+        [Fact]
+        public void A_file_failing_the_schema_check_leaves_the_window_as_it_was()
+        {
+            string file = TestData.TempFile("other.odx",
+                "<ODX xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"odx_2_2_0.xsd\"/>");
+
+            Assert.False(FForm.LoadDatabase(file, true));
+
+            Assert.Null(FForm.FOdx);
+            Assert.Equal(new[] { "Layer Type Protocols" }, Texts(Find<TreeView>(FForm, "tvDiagLayers").Nodes));
+            Assert.Equal(new[] { "Destination ODX Load is null" }, FMessages);
+        }
+    }
+}
