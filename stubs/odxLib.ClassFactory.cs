@@ -177,8 +177,10 @@ namespace odxLib
         {
             Type type = MemberType(AMember);
             Type element = IsList(type) ? type.GetGenericArguments()[0] : type;
+            string name = AMember.Name;
             return element.Namespace == "odxLib"
-                && (AMember.Name.EndsWith("Choice", StringComparison.Ordinal) || AMember.Name.EndsWith("ChoiceA", StringComparison.Ordinal) || AMember.Name.EndsWith("Data", StringComparison.Ordinal));
+                && (name.EndsWith("Choice", StringComparison.Ordinal) || name.EndsWith("ChoiceA", StringComparison.Ordinal)
+                    || name.EndsWith("Data", StringComparison.Ordinal));
         }
 
         private static IEnumerable<MemberInfo> Members(Type AType)
