@@ -39,6 +39,10 @@ namespace odxLib
     }
 
     public class PARENT_REF : ODXLINK { }
+    public class PROTOCOL_REF : PARENT_REF { }
+    public class FUNCTIONAL_GROUP_REF : PARENT_REF { }
+    public class BASE_VARIANT_REF : PARENT_REF { }
+    public class ECU_SHARED_DATA_REF : PARENT_REF { }
     public class LINK_COMPARAM_REF : ODXLINK { public string VALUE; }
 
     public class COMPARAM_REF : ODXLINK

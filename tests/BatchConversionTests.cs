@@ -40,7 +40,9 @@ namespace NormeRen.Tests
             JToken dops = container["FBaseVariants"]["FBaseVariantList"][0]["FDiagDataDictionarySpec"]["FDataObjectProps"]["FDataObjectPropList"];
             Assert.Equal(0.25, (double)dops[0]["FCompMethod"]["FCompuInternlToPhys"][0]["FFactor"]);
             Assert.Equal("First", (string)dops[1]["FCompMethod"]["FCompuInternlToPhys"][1]["FCompuConst"]);
-            Assert.Equal("Engine variant 2", (string)container["FECUVariants"]["FECUVariantList"][0]["FDiagComms"][0]["FInherited"]);
+            JToken ecuVariant = container["FECUVariants"]["FECUVariantList"][0];
+            Assert.Equal("Engine variant 2", (string)ecuVariant["FDiagComms"][0]["FInherited"]);
+            Assert.Equal("odxLib.BASE_VARIANT_REF", (string)ecuVariant["FParentRefs"][0]["FXSIType"]);
             Assert.Equal("CPS_ISO15765", (string)container["FProtocols"]["FProtocolList"][0]["FCOMParamSpecRef"]["FIdRef"]);
             Assert.Equal("Vin", (string)container["FECUSharedDatas"]["FECUSharedDataList"][0]["FDiagDataDictionarySpec"]["FDataObjectProps"]["FDataObjectPropList"][0]["FShortName"]);
             Assert.Equal("STANDARD", (string)json["FComparamSpecs"][0]["FComParams"]["FComParamList"][0]["FCpType"]);
