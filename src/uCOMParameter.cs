@@ -65,10 +65,10 @@ namespace NormeRen
         {
             TreeNode MyNode;
 
-            // Detaching Click while the tree is rebuilt stops node changes from firing it.
+            // Detaching NodeMouseClick while the tree is rebuilt stops node changes from firing it.
             // Re-attaching at the end leaves exactly one subscription, even though the designer
             // also attaches it and this method may run more than once.
-            treeViewJson.Click -= treeViewJson_Click;
+            treeViewJson.NodeMouseClick -= treeViewJson_Click;
 
             treeViewJson.BeginUpdate();
 
@@ -97,7 +97,7 @@ namespace NormeRen
                 treeViewJson.ExpandAll();
             }
 
-            treeViewJson.Click += treeViewJson_Click;
+            treeViewJson.NodeMouseClick += treeViewJson_Click;
 
             treeViewJson.EndUpdate();
 
@@ -122,12 +122,10 @@ namespace NormeRen
                 }
             }
         }
-        private void treeViewJson_Click(object sender, EventArgs e)
+        private void treeViewJson_Click(object sender, TreeNodeMouseClickEventArgs e)
         {
             DisplayModel model;
-            if (treeViewJson.SelectedNode == null)
-                return;
-            model = (DisplayModel)treeViewJson.SelectedNode.Tag;
+            model = (DisplayModel)e.Node.Tag;
             // FDisplayModel starts as dmNone, which no node carries, so the first click always
             // loads. Clicking the section already shown skips the rebuild.
             if (model == FDisplayModel)
@@ -257,7 +255,7 @@ namespace NormeRen
             treeNode1});
             this.treeViewJson.Size = new System.Drawing.Size(217, 578);
             this.treeViewJson.TabIndex = 5;
-            this.treeViewJson.Click += new System.EventHandler(this.treeViewJson_Click);
+            this.treeViewJson.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.treeViewJson_Click);
             this.splitter1.Location = new System.Drawing.Point(217, 0);
             this.splitter1.Name = "splitter1";
             this.splitter1.Size = new System.Drawing.Size(3, 578);

@@ -30,7 +30,7 @@ namespace NormeRen
             // Detached while the tree is rebuilt and reattached at the end, so clicks cannot reach
             // the handler during the rebuild; keeping the pair balanced also stops a second load
             // from adding the handler twice.
-            tvDiagLayers.Click -= new EventHandler(tvDiagLayers_Click);
+            tvDiagLayers.NodeMouseClick -= new TreeNodeMouseClickEventHandler(tvDiagLayers_Click);
             tvDiagLayers.BeginUpdate();
             fDiagLayerContainer = AOdxJsonDataObject.FDiagLayerContainer;
             // Clearing also removes the designer's placeholder node, so only the built tree is
@@ -104,7 +104,7 @@ namespace NormeRen
             // Expanding inside BeginUpdate/EndUpdate redraws the tree once, not once per node.
             tvDiagLayers.ExpandAll();
             tvDiagLayers.EndUpdate();
-            tvDiagLayers.Click += new EventHandler(tvDiagLayers_Click);
+            tvDiagLayers.NodeMouseClick += new TreeNodeMouseClickEventHandler(tvDiagLayers_Click);
         }
 
         /// <summary>
@@ -131,8 +131,50 @@ namespace NormeRen
             }
         }
 
-        private void tvDiagLayers_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Shows the clicked node's text in the caption. A group node (other than the root) lists
+        /// the layers directly under it, a layer node lists its merged services, and any other node
+        /// empties the list. Each row's Tag is its object.
+        /// </summary>
+        private void tvDiagLayers_Click(object sender, TreeNodeMouseClickEventArgs e)
         {
+            lblDiagnosticLayersCaption.Text = e.Node.Text;
+            TDiagServicePackage layer = e.Node.Tag as TDiagServicePackage;
+            if (layer != null)
+            {
+                LoadUIListView(FServiceCols);
+                foreach (TDiagService service in layer.FRealDiagComms)
+                    AddListItem(service, service.FShortName, service.FLongName, service.FInherited);
+            }
+            else if (e.Node.Tag is TNodeType nodeType && nodeType != TNodeType.Root)
+            {
+                LoadUIListView(FLayerCols);
+                foreach (TreeNode child in e.Node.Nodes)
+                {
+                    TDiagServicePackage childLayer = child.Tag as TDiagServicePackage;
+                    if (childLayer != null)
+                        AddListItem(childLayer, childLayer.FShortName, childLayer.FLongName, childLayer.FDesc);
+                    else
+                    {
+                        // Shared datas are the only other layers; they have no description.
+                        TECUSharedData sharedData = (TECUSharedData)child.Tag;
+                        AddListItem(sharedData, sharedData.FShortName, sharedData.FLongName, "");
+                    }
+                }
+            }
+            else
+            {
+                lvSelectedDiagLayerFilesInfo.Clear();
+            }
+        }
+
+        private void AddListItem(object ATag, string AShortName, string ALongName, string AThirdCell)
+        {
+            ListViewItem item = new ListViewItem(AShortName);
+            item.SubItems.Add(ALongName);
+            item.SubItems.Add(AThirdCell);
+            item.Tag = ATag;
+            lvSelectedDiagLayerFilesInfo.Items.Add(item);
         }
 
         protected override void Dispose(bool disposing)
@@ -209,7 +251,7 @@ namespace NormeRen
             designNode});
             tvDiagLayers.Size = new Size(234, 549);
             tvDiagLayers.TabIndex = 11;
-            tvDiagLayers.Click += new EventHandler(tvDiagLayers_Click);
+            tvDiagLayers.NodeMouseClick += new TreeNodeMouseClickEventHandler(tvDiagLayers_Click);
             //
             // lblDiagnosticLayersCaption
             //
@@ -236,6 +278,17 @@ namespace NormeRen
         }
 
         private TDiagLayerContainer fDiagLayerContainer;
+
+        private List<string> FLayerCols = new List<string>
+        {
+            "Short Name", "Long Name", "Description"
+        };
+
+        private List<string> FServiceCols = new List<string>
+        {
+            "Short Name", "Long Name", "Inherited"
+        };
+
         private System.ComponentModel.IContainer components = null;
 
         private ListView lvSelectedDiagLayerFilesInfo;

@@ -43,6 +43,20 @@ namespace NormeRen.Tests
             }
         }
 
+        /// <summary>A left click on the node, sent to the tree as the mouse messages it receives.</summary>
+        private static void Click(TreeView ATree, TreeNode ANode)
+        {
+            IntPtr point = (IntPtr)((ANode.Bounds.Y + 2) << 16 | (ANode.Bounds.X + 2));
+            MethodInfo wndProc = typeof(TreeView).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int msg in new[] { 0x201, 0x202 })
+                wndProc.Invoke(ATree, new object[] { Message.Create(ATree.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), point) });
+        }
+
+        private static IEnumerable<string> Column(ListView AList, int AIndex)
+        {
+            return AList.Items.Cast<ListViewItem>().Select(i => i.SubItems[AIndex].Text);
+        }
+
         [Fact]
         public void Opening_a_folder_shows_the_layers_and_the_comparams()
         {
@@ -57,11 +71,20 @@ namespace NormeRen.Tests
             Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Read VIN of engine220000F190?<.$=?C;Engine base variant"));
             Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Actuate fan2F?<.$=?C;Engine variant 2"));
 
+            TreeNode variant = layers.Nodes[0].Nodes[3].Nodes.Cast<TreeNode>().First(n => n.Text == "EV_Engine_V2");
+            Click(layers, variant);
+            Assert.Equal("EV_Engine_V2", Find<Label>(FForm, "lblDiagnosticLayersCaption").Text);
+            ListView services = Find<ListView>(FForm, "lvSelectedDiagLayerFilesInfo");
+            Assert.Equal(new[] { "DefaultSession/UDS on CAN", "ReadVin/Engine base variant", "Erase/Engine base variant", "Actuate/Engine variant 2" },
+                services.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[2].Text));
+            Click(layers, variant.Parent);
+            Assert.Equal(new[] { "BV_Engine", "EV_Engine_V2" }, Column(services, 0));
+            Assert.Equal(new[] { "Engine base variant", "Engine variant 2" }, Column(services, 1));
+
             TreeView spec = Find<TreeView>(FForm, "treeViewJson");
-            spec.SelectedNode = spec.Nodes[0].Nodes[0].Nodes[0];
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(spec, new object[] { EventArgs.Empty });
+            Click(spec, spec.Nodes[0].Nodes[0].Nodes[0]);
             ListView list = Find<ListView>(FForm, "listViewValue");
-            Assert.Equal(new[] { "CP_P2Max", "CP_CanId" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "CP_P2Max", "CP_CanId" }, Column(list, 0));
             Assert.Empty(FMessages);
         }
 
