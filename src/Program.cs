@@ -42,11 +42,12 @@ namespace NormeRen
 
                     int ret = 0;
 
-                    // A false return and a null dest both print the same message and write no
-                    // output file.
+                    // A false return and a null dest both print the same message, write no
+                    // output file and end with a failure exit code.
                     if (!odxFactory.LoadDiagnosticDatabase(ref dest, false, utilGlobal.StartupFibexFilePath, ref ret))
                     {
                         Console.WriteLine("Destination ODX Load is null");
+                        Environment.ExitCode = 1;
                     }
                     else if (dest != null)
                     {
@@ -73,6 +74,7 @@ namespace NormeRen
                     else
                     {
                         Console.WriteLine("Destination ODX Load is null");
+                        Environment.ExitCode = 1;
                     }
 
 
@@ -80,9 +82,10 @@ namespace NormeRen
                 catch (Exception ex)
                 {
 
-                   // Every load, conversion or write failure is reported on the console only, and
-                   // Main still returns normally.
+                   // Every load, conversion or write failure is reported on the console and ends
+                   // with a failure exit code.
                    Console.WriteLine("Error Message:"+ex.Message.ToString());
+                   Environment.ExitCode = 1;
                 }
             }
             else //Here is a true GUI window to launch the ODX specific parser

@@ -13,8 +13,8 @@ namespace NormeRen
     {
         /// <summary>
         /// Accepts the file only when the root element's schema location is exactly "odx.xsd",
-        /// which sets version 2. Any other value sets version 3 and rejects the file. A document
-        /// with no root element keeps version 2 and passes.
+        /// which sets version 2. Any other value, or none, sets version 3 and rejects the file. A
+        /// document with no root element keeps version 2 and passes.
         /// </summary>
         private static bool ECUDescriptionFileExists(object ADatabaseFile, ref int AVersionNum)
         {
@@ -32,7 +32,7 @@ namespace NormeRen
 
             if (xnode != null)
             {
-                str = (string)(xnode.Attributes["xsi:noNamespaceSchemaLocation"].Value);
+                str = (string)(xnode.Attributes["xsi:noNamespaceSchemaLocation"]?.Value ?? "");
 
                 if (!str.Equals("odx.xsd"))
                 {
@@ -63,7 +63,7 @@ namespace NormeRen
             if (isPackageFile)
             {
                 //Not Folder
-                if (Path.GetExtension(ADatabaseFile).IndexOf(".odx") >= 0)
+                if (Path.GetExtension(ADatabaseFile).ToLower().IndexOf(".odx") >= 0)
                 {
                     // Does it have a valid Diagnostic Communicaions Database ?
                     if (!ECUDescriptionFileExists(ADatabaseFile, ref AVersionNum))
@@ -125,7 +125,7 @@ namespace NormeRen
                         }
                     }
 
-                    AOdxObject.SyncData();
+                    AOdxObject?.SyncData();
                 }
 
                 // Delete created temp folder
@@ -159,7 +159,7 @@ namespace NormeRen
                     }
                 }
 
-                AOdxObject.SyncData();
+                AOdxObject?.SyncData();
             }
 
             return true;
