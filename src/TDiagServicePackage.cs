@@ -267,9 +267,11 @@ namespace NormeRen
                 // The request is resolved through the merged list, so an inherited service can
                 // point to a request that an override replaced.
                 TGeneralReqAndRes tGeneralReqAndRes = FindRequestById(diagService.FRequestRef.FIdRef);
+                // A service whose request reference matches no merged request has no service ID
+                // to sort it by, so it is left out of the tree.
+                if (tGeneralReqAndRes == null)
+                    continue;
                 TreeNode treeNode2;
-                // No null check is made; a request reference that matches no merged request throws
-                // here.
                 switch (GetServieType(tGeneralReqAndRes.FServiceID))
                 {
                     case TDiagServiceType.TD_DATA_TRANSMISSION:

@@ -47,12 +47,12 @@ namespace NormeRen
         {
           odxLib.BASE_VARIANT bv = ABaseVariants.BASE_VARIANT [zz];
 
-          // The first base variant whose ID is already in the list ends the whole load, so every
-          // variant after it in the file is skipped as well, not only the duplicate.
+          // A base variant whose ID is already in the list is skipped; the variants after it in
+          // the file are still loaded.
           if (ADstBaseVariantsObj.checkExisting (bv.ID))
             {
               // Test for double occurencies of BaseVariant ID
-              return;
+              continue;
             }
 
           // The package is built from the base variant's parts by gen_new_TDiagServicePackage,

@@ -39,6 +39,7 @@ namespace NormeRen
         LoadImportRefs(TFuncts.Name, TFuncts.ImportRefs, AFunctionalGroup.IMPORT_REFS);
       if (RParentRefs(AFunctionalGroup.PARENT_REFS))
         LoadParentRefs(TFuncts.Name, TFuncts.ParentRefs, AFunctionalGroup.PARENT_REFS);
+      FunctGroups.Add(TFuncts);
       // After this, any call to GetRequestNode dereferences a null TFuncts and throws until the
       // slot is set again.
       TFuncts = null;

@@ -16,11 +16,11 @@ namespace NormeRen
             {
                 FUNCTIONAL_GROUP lFunctionalGroup = AFunctionalGroups.FUNCTIONAL_GROUP[i];
 
-                // The first group whose ID is already in the destination ends the whole load.
-                // Groups after it are not examined or added, even if their IDs are new.
+                // A group whose ID is already in the destination is skipped and the first one
+                // loaded is kept; the groups after it are still loaded.
                 if (ADstFunctionalGroupsObj.FFunctionalGroupList.Exists((TDiagServicePackage ss) => (ss.FID == lFunctionalGroup.ID)))
                 {
-                    return;
+                    continue;
                 }
                 else
                 {
@@ -64,11 +64,11 @@ namespace NormeRen
             {
                 ECU_VARIANT lBaseVariant = AECUVariants.ECU_VARIANT[i];
 
-                // The first variant whose ID is already present ends the whole load. Later
-                // variants are skipped even if they are new.
+                // A variant whose ID is already present is skipped; later variants are still
+                // loaded.
                 if (ADstBaseVariantsObj.FECUVariantList.Exists((TDiagServicePackage ss) => (ss.FID == lBaseVariant.ID)))
                 {
-                    return;
+                    continue;
                 }
                 else
                 {
@@ -462,9 +462,8 @@ namespace NormeRen
 
                     lDiagService.FInherited = ALongName;
                     lDiagService.FSemantic = lSrcDiagService.SEMANTIC;
-                    // ADDRESSING is read through .Value, so a service without an addressing value
-                    // throws InvalidOperationException.
-                    lDiagService.FAddressing = lSrcDiagService.ADDRESSING.Value;
+                    // A service without ADDRESSING takes the ODX default, PHYSICAL.
+                    lDiagService.FAddressing = lSrcDiagService.ADDRESSING ?? FDDRESSING.PHYSICAL;
 
                     lDiagService.FShortName = lSrcDiagService.SHORT_NAME;
                     lDiagService.FLongName = lSrcDiagService.LONG_NAME != null? lSrcDiagService.LONG_NAME.PrimitiveValue:"";

@@ -532,7 +532,7 @@ namespace NormeRen
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static double ToDouble(object o)
         {
-            return System.Convert.ToDouble((string)o);
+            return System.Convert.ToDouble((string)o, System.Globalization.CultureInfo.InvariantCulture);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static odxLib.Enumerations.COMPU_CATEGORY GetCompuMethodCategory(object o)

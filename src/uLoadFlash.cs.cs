@@ -59,6 +59,7 @@ namespace NormeRen
 
                         //LOAD SECURITIES
                         //-->
+                        if (lnSessions.SESSION[j].SECURITYS != null)
                         for (int k = 0; k < lnSessions.SESSION[j].SECURITYS.SECURITY.Count; k++)
                         {
                             TSecurity lnSecurity = new TSecurity();
@@ -130,11 +131,13 @@ namespace NormeRen
                             // value, e.g. "8000" gives 32768; a non-hex string throws a
                             // FormatException and aborts the whole load.
                             lnSegment.FSouceStartAddress = Convert.ToUInt64(lnDataBlocks.DATABLOCK[j].SEGMENTS.SEGMENT[k].SOURCE_START_ADDRESS.HexEncoded, 16);
-                            // Only the first choice of the segment is read; a size above
-                            // Int32.MaxValue throws an OverflowException.
-                            lnSegment.FUncompressedSize = Convert.ToInt32(lnDataBlocks.DATABLOCK[j].SEGMENTS.SEGMENT[k].SEGMENT_ChoiceA.UNCOMPRESSED_SIZE);
+                            // Only the first choice of the segment is read; a segment with the
+                            // other choice gets 0, and a size above Int32.MaxValue throws an
+                            // OverflowException.
+                            lnSegment.FUncompressedSize = Convert.ToInt32(lnDataBlocks.DATABLOCK[j].SEGMENTS.SEGMENT[k].SEGMENT_ChoiceA?.UNCOMPRESSED_SIZE);
                         }
 
+                        if (lnDataBlocks.DATABLOCK[j].OWN_IDENTS != null)
                         for (int k = 0; k < lnDataBlocks.DATABLOCK[j].OWN_IDENTS.OWN_IDENT.Count; k++)
                         {
                             TOwnIndent lnOwnIndent = new TOwnIndent();

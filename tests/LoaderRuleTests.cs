@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.IO;
 using LiquidTechnologies.Runtime;
 using NormeRen.uCommonProjectsAndCommonObjects.uEnumerations;
@@ -110,7 +112,18 @@ namespace NormeRen.Tests
             TCompuScale badLimit = LoadCompu(Method(COMPU_CATEGORY.TEXTTABLE, Scale("x", "1", "Bad")), EBaseDataType.A_UINT32).FCompuInternlToPhys[0];
             Assert.Equal(0, badLimit.FLowerLimit);
 
-            TCompuMethod scaled = LoadCompu(Method(COMPU_CATEGORY.SCALE_LINEAR, Scale("0", "9", null, "0", "2"), Scale("10", "99", null, "3", "0.5")), EBaseDataType.A_UINT32);
+            // The limits and coefficients are invariant text, whatever the machine's culture.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            TCompuMethod scaled;
+            try
+            {
+                scaled = LoadCompu(Method(COMPU_CATEGORY.SCALE_LINEAR, Scale("0", "9", null, "0", "2"), Scale("10", "99", null, "3", "0.5")), EBaseDataType.A_UINT32);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal(2, scaled.FCompuInternlToPhys.Count);
             Assert.Equal(0.5, scaled.FCompuInternlToPhys[1].FFactor);
             Assert.Equal(10, scaled.FCompuInternlToPhys[1].FLowerLimit);
@@ -119,7 +132,7 @@ namespace NormeRen.Tests
         }
 
         [Fact]
-        public void Loading_a_file_twice_keeps_one_entry_per_id()
+        public void Loading_keeps_one_entry_per_id_and_goes_on_past_a_repeated_one()
         {
             uOdx odx = null;
             string file = Path.Combine(TestData.Folder, "diaglayers.odx");
@@ -130,6 +143,13 @@ namespace NormeRen.Tests
             Assert.Single(container.FProtocols.FProtocolList);
             Assert.Single(container.FFunctionalGroups.FFunctionalGroupList);
             Assert.Single(container.FBaseVariants.FBaseVariantList);
+            Assert.Single(container.FECUVariants.FECUVariantList);
+            uLoadDiagLayerContainer.LoadFunctionalGroups(container.FFunctionalGroups, new FUNCTIONAL_GROUPS { FUNCTIONAL_GROUP = new List<FUNCTIONAL_GROUP> { new FUNCTIONAL_GROUP { ID = "FG_Powertrain" }, new FUNCTIONAL_GROUP { ID = "FG_Body" } } });
+            Assert.Equal(new[] { "FG_Powertrain", "FG_Body" }, container.FFunctionalGroups.FFunctionalGroupList.Select(l => l.FID));
+            uLoadDiagLayerContainer.LoadBaseVariants(container.FBaseVariants, new BASE_VARIANTS { BASE_VARIANT = new List<BASE_VARIANT> { new BASE_VARIANT { ID = "BV_Engine" }, new BASE_VARIANT { ID = "BV_Body" } } });
+            Assert.Equal(new[] { "BV_Engine", "BV_Body" }, container.FBaseVariants.FBaseVariantList.Select(l => l.FID));
+            uLoadDiagLayerContainer.LoadECUVariants(container.FECUVariants, new ECU_VARIANTS { ECU_VARIANT = new List<ECU_VARIANT> { new ECU_VARIANT { ID = "EV_Engine_V2" }, new ECU_VARIANT { ID = "EV_Body" } } });
+            Assert.Equal(new[] { "EV_Engine_V2", "EV_Body" }, container.FECUVariants.FECUVariantList.Select(l => l.FID));
             Assert.Single(container.FECUSharedDatas.FECUSharedDataList);
             Assert.Single(container.FCompanyDatas.FCompanyDataList);
             Assert.Single(container.FAdminDatas.FDocRevisions);

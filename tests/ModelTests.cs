@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace NormeRen.Tests
@@ -30,6 +31,11 @@ namespace NormeRen.Tests
             Assert.Equal(new[] { "A/PR", "B/FG", "C/FG" }, group.FRealDiagComms.Select(s => s.FID + "/" + s.FInherited));
             TDiagServicePackage ecu = container.FECUVariants.FECUVariantList[0];
             Assert.Equal(new[] { "A/EV", "B/FG", "C/FG", "D/BV", "E/EV" }, ecu.FRealDiagComms.Select(s => s.FID + "/" + s.FInherited));
+
+            // No service here has its request, so the tree has no service nodes.
+            TreeNode node = new TreeNode();
+            ecu.LoadToTreeUI(node);
+            Assert.Empty(node.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()));
         }
     }
 }
