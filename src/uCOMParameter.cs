@@ -77,6 +77,8 @@ namespace NormeRen
             if (AOdxJsonDataObject.FComparamSpecs.Count > 0)
             {
                 FComparamSpec = AOdxJsonDataObject.FComparamSpecs[0];
+                // The new specification's lists are not shown yet, so the next click loads.
+                FDisplayModel = DisplayModel.dmNone;
 
                 TreeNodeCollection MyNodes = treeViewJson.Nodes;
                 MyNodes.Clear();
@@ -125,9 +127,10 @@ namespace NormeRen
         private void treeViewJson_Click(object sender, TreeNodeMouseClickEventArgs e)
         {
             DisplayModel model;
-            model = (DisplayModel)e.Node.Tag;
-            // FDisplayModel starts as dmNone, which no node carries, so the first click always
-            // loads. Clicking the section already shown skips the rebuild.
+            // The designer's placeholder node has no Tag and counts as dmNone.
+            model = (DisplayModel)(e.Node.Tag ?? DisplayModel.dmNone);
+            // FDisplayModel starts as dmNone, which no tagged node carries, so the first click
+            // always loads. Clicking the section already shown skips the rebuild.
             if (model == FDisplayModel)
                 return;            
             FDisplayModel = model;

@@ -70,16 +70,14 @@ namespace NormeRen
             TreeNode layerTypeVariantsNode = null;
             if (fDiagLayerContainer.FBaseVariants.FBaseVariantList.Count > 0)
             {
-                // With base variants present, the variants group is named after the first base
-                // variant's long name instead of "ECU Variants", and the base variant entries and
-                // ECU variants sit under the same node.
-                layerTypeVariantsNode = rootNode.Nodes.Add(fDiagLayerContainer.FBaseVariants.FBaseVariantList[0].FLongName);
+                // With base variants present, the variants group is named "Base Variants" instead
+                // of "ECU Variants", and the base variant entries and ECU variants sit under the
+                // same node.
+                layerTypeVariantsNode = rootNode.Nodes.Add("Base Variants");
                 for (int i = 0; i < fDiagLayerContainer.FBaseVariants.FBaseVariantList.Count; i++)
                 {
-                    // Each base variant is inserted at index 0, so they end up in reverse list
-                    // order: with three base variants the last one is shown first. Every one of
-                    // these nodes has the text "Base Variants"; only the Tag tells them apart.
-                    TreeNode oNode = layerTypeVariantsNode.Nodes.Insert(0, "Base Variants");
+                    // Base variants are shown in list order, each under its long name.
+                    TreeNode oNode = layerTypeVariantsNode.Nodes.Add(fDiagLayerContainer.FBaseVariants.FBaseVariantList[i].FLongName);
                     oNode.Tag = fDiagLayerContainer.FBaseVariants.FBaseVariantList[i];
                     fDiagLayerContainer.FBaseVariants.FBaseVariantList[i].LoadToTreeUI(oNode);
                 }

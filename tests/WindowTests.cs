@@ -67,7 +67,8 @@ namespace NormeRen.Tests
             Assert.Contains("Diagnostic Layers/Shared Datas/Common data", texts);
             Assert.Contains("Diagnostic Layers/Protocol/UDS on CAN", texts);
             Assert.Contains("Diagnostic Layers/FGLs/Powertrain", texts);
-            string ecuVariant = "Diagnostic Layers/Engine base variant/EV_Engine_V2/";
+            Assert.Contains("Diagnostic Layers/Base Variants/Engine base variant", texts);
+            string ecuVariant = "Diagnostic Layers/Base Variants/EV_Engine_V2/";
             Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Read VIN of engine220000F190?<.$=?C;Engine base variant"));
             Assert.Contains(texts, t => t.StartsWith(ecuVariant) && t.EndsWith("/Actuate fan2F?<.$=?C;Engine variant 2"));
 
@@ -85,6 +86,13 @@ namespace NormeRen.Tests
             Click(spec, spec.Nodes[0].Nodes[0].Nodes[0]);
             ListView list = Find<ListView>(FForm, "listViewValue");
             Assert.Equal(new[] { "CP_P2Max", "CP_CanId" }, Column(list, 0));
+
+            // Other data, then the same section: the list shows the new specification.
+            string other = Path.GetDirectoryName(TestData.TempFile("comparams.odx",
+                File.ReadAllText(Path.Combine(TestData.Folder, "comparams.odx")).Replace("CP_P2Max", "CP_P2Min")));
+            Assert.True(FForm.LoadDatabase(other, false));
+            Click(spec, spec.Nodes[0].Nodes[0].Nodes[0]);
+            Assert.Equal(new[] { "CP_P2Min", "CP_CanId" }, Column(list, 0));
             Assert.Empty(FMessages);
         }
 
@@ -110,10 +118,18 @@ namespace NormeRen.Tests
                 "<ODX xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xsi:noNamespaceSchemaLocation=\"odx_2_2_0.xsd\"/>");
 
             Assert.False(FForm.LoadDatabase(file, true));
+            Assert.False(FForm.LoadDatabase(TestData.TempFile("plain.odx", "<ODX/>"), true));
+            string notes = TestData.TempFile("notes.txt", "no ODX here");
+            string package = Path.GetDirectoryName(notes) + ".pdx";
+            ZipFile.CreateFromDirectory(Path.GetDirectoryName(notes), package);
+            Assert.False(FForm.LoadDatabase(package, true));
 
             Assert.Null(FForm.FOdx);
             Assert.Equal(new[] { "Layer Type Protocols" }, Texts(Find<TreeView>(FForm, "tvDiagLayers").Nodes));
-            Assert.Equal(new[] { "Destination ODX Load is null" }, FMessages);
+            Assert.Equal(new[] { "Destination ODX Load is null", "Destination ODX Load is null", "Destination ODX Load is null" }, FMessages);
+            TreeView spec = Find<TreeView>(FForm, "treeViewJson");
+            Click(spec, spec.Nodes[0]);
+            Assert.Empty(Find<ListView>(FForm, "listViewValue").Items);
         }
     }
 }
