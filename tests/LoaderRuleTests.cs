@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
 using System.IO;
+using System.Linq;
 using LiquidTechnologies.Runtime;
 using NormeRen.uCommonProjectsAndCommonObjects.uEnumerations;
 using odxLib;
